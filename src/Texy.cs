@@ -105,6 +105,7 @@ namespace Fennelio.TexyNet
 			ConfigureModules();
 			ReadAllowedClasses();
 			ReadAllowedStyles();
+			ReadAllowedTags();
 		}
 
 		private void InitializeProvider()
@@ -166,6 +167,19 @@ namespace Fennelio.TexyNet
 			foreach (StringElement element in ConfigurationHandler.AllowedStyles)
 			{
 				_allowedStyles.Add(element.Name);
+			}
+		}
+
+		private void ReadAllowedTags()
+		{
+			foreach (TagElement element in ConfigurationHandler.AllowedTags)
+			{
+				var tag = new Tag(element.Name);
+				foreach (StringElement attribute in element.Attributes)
+				{
+					tag.Attributes.Add(attribute.Name);
+				}
+				_allowedTags.Add(tag);
 			}
 		}
 

@@ -111,7 +111,7 @@ namespace Fennelio.TexyNet.Providers
 			var buffer = new StringBuilder(text);
 			foreach (var reference in references)
 			{
-				buffer.AppendLine(reference.ToString());
+				buffer.AppendLine().Append(reference.ToString());
 			}
 			return buffer.ToString();
 		}
