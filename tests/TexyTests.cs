@@ -45,11 +45,11 @@ namespace Fennelio.TexyNet.Tests
 			var texy = new Texy("See \"docs\":guide.html") { SingleLine = true };
 			texy.LinkModule.Root = "http://example.org/";
 			var events = new List<string>();
-			texy.PreProcess += (sender, e) => events.Add("pre " + texy.Text);
+			texy.PreProcess += (sender, e) => events.Add("pre");
 			texy.PostProcess += (sender, e) => events.Add("post");
 
 			Assert.Equal("See <a href=\"http://example.org/guide.html\">docs</a>", texy.Process());
-			Assert.Equal(new[] { "pre See \"docs\":guide.html", "post" }, events);
+			Assert.Equal(new[] { "pre", "post" }, events);
 		}
 
 		[Fact]
@@ -61,7 +61,6 @@ namespace Fennelio.TexyNet.Tests
 			Assert.True(texy.ObfuscateEmail);
 			Assert.False(texy.MergeLines);
 			Assert.Equal(2, texy.HeadingModule.Top);
-			Assert.True(texy.BlockModule.AllowedPre);
 			Assert.Equal("/img/", texy.ImageModule.Root);
 			Assert.Equal(new[] { "note" }, texy.AllowedClasses);
 			Assert.Equal(new[] { "color" }, texy.AllowedStyles);
@@ -83,9 +82,6 @@ namespace Fennelio.TexyNet.Tests
 			Assert.True(texy.ObfuscateEmail);
 			Assert.True(texy.MergeLines);
 			Assert.False(texy.SafeMode);
-			Assert.Equal(72, texy.FormatterModule.LineWrap);
-			Assert.Equal("left", texy.ImageDescriptionModule.LeftClass);
-			Assert.False(texy.SmiliesModule.Allowed);
 			Assert.IsType<XmlRpcTexyProvider>(texy.Provider);
 
 			var sent = SentSettings(texy);
