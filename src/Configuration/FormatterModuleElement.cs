@@ -31,7 +31,7 @@ namespace Fennelio.TexyNet.Configuration
         /// </summary>
         protected override void InitializeDefault()
         {
-            LineWrap = 70;
+            LineWrap = 80;
             Indent = false;
 
             base.InitializeDefault();
