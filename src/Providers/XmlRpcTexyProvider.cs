@@ -57,8 +57,7 @@ namespace Fennelio.TexyNet.Providers
 			}
 			else
 			{
-				var allowedTags = GetAllowedTags(settings);
-				configuration.Add("allowedTags", allowedTags);
+				configuration.Add("allowedTags", GetAllowedTags(settings));
 			}
 			configuration.Add("obfuscateEmail", settings.ObfuscateEmail);
 			configuration.Add("mergeLines", settings.MergeLines);
@@ -119,12 +118,11 @@ namespace Fennelio.TexyNet.Providers
 		private static XmlRpcStruct GetAllowedTags(ITexySettings settings)
 		{
 			var allowedTags = new XmlRpcStruct();
-			string[] attributes;
 			foreach (var tag in settings.AllowedTags)
 			{
 				if (tag.Attributes.Count > 0)
 				{
-					attributes = new string[tag.Attributes.Count];
+					var attributes = new string[tag.Attributes.Count];
 					tag.Attributes.CopyTo(attributes, 0);
 					allowedTags.Add(tag.Name, attributes);
 				}
