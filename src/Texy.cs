@@ -119,13 +119,13 @@ namespace Fennelio.TexyNet
 
 			var providers = new TexyProviderCollection();
 			ProvidersHelper.InstantiateProviders(ConfigurationHandler.Providers, providers, typeof(TexyProvider));
-			var p = providers[ConfigurationHandler.DefaultProvider];
-			if (p == null)
+			var defaultProvider = providers[ConfigurationHandler.DefaultProvider];
+			if (defaultProvider == null)
 			{
 				Provider = provider;
 				return;
 			}
-			Provider = p;
+			Provider = defaultProvider;
 		}
 
 		private void SetTrustMode()
